@@ -9,9 +9,7 @@ namespace SQLCreate
         {
             string  SQLst = "";
 
-            DateTime dt = DateTime.Now;
-
-            string daystr = dt.ToString("yyyy/MM/dd");
+            string daystr = DateTime.Now.ToString("yyyy/MM/dd");
 
             SQLst +=  "select m.ID id, Rtrim(t.Name) as tName, m.name1_kana as mkana ";
             SQLst +=  "from trnAttend t, mstGirlsInfo m ";
